@@ -44,7 +44,7 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
 			foreach (GameObject o in objects.ToArray ())
-				behaviours.AddRange (o.components.FindAll (c => c is MonoBehaviour).ConvertAll (c => (MonoBehaviour)c));
+				behaviours.AddRange (o.GetComponents<MonoBehaviour> ());
 			foreach (MonoBehaviour b in behaviours) {
 				if (Runs (b) && !b.started) {
 					b.started = true;

@@ -78,7 +78,7 @@ namespace UnityEngine
 
 		static float Degrees (float radians)
 		{
-			float d = radians / Rad % 360;
+			float d = radians / Rad % 360 + 0f;
 			return d < 0 ? d + 360 : d;
 		}
 

@@ -94,6 +94,11 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T> () where T : class
+		{
+			return components.FindAll (c => c is T).ConvertAll (c => c as T).ToArray ();
+		}
+
 		/// <summary>Calls the method, whatever its access, on every MonoBehaviour of the object that has it.</summary>
 		public void SendMessage (string methodName, object value = null)
 		{
