@@ -117,7 +117,7 @@ public class Canvas_Script : MonoBehaviour
             if (PlayerPrefs.GetInt("Field") == 2)
             {
                 GameObject.Find("slareblue").transform.localScale = new Vector3(1f, 1f, 1f);
-                GameObject.Find("blueleflowers").transform.localScale = new Vector3(0f, 0f, 0f);
+                GameObject.Find("blueflowers").transform.localScale = new Vector3(0f, 0f, 0f);
                 for (index = 0; index < GameObject.Find("slareblue").transform.childCount; index++)
                 {
                     if ((PlayerPrefs.GetInt("Step") == 1) || (PlayerPrefs.GetInt("Step") == 2))

@@ -44,7 +44,7 @@ namespace UnityEngine
 
 		public override string ToString ()
 		{
-			return string.Format (CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
+			return string.Format (CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###})", x, y, z);
 		}
 	}
 
