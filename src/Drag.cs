@@ -21,6 +21,7 @@ public class Drag : MonoBehaviour
 	void OnMouseDown()
 	{
 
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		// Keeps the gap between object and cursor so the object doesn't jump to the cursor.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		setPosOnUP = gameObject.transform.position;
