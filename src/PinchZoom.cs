@@ -2,6 +2,10 @@ using UnityEngine;
 
 public class PinchZoom : MonoBehaviour
 {
+	void Start()
+	{
+		camera = GetComponent<Camera>();
+	}
 	
 	void Update()
 	{
