@@ -45,13 +45,8 @@ public static class Program
 				Console.WriteLine (word [1] + " = " + PlayerPrefs.GetInt (word [1]));
 			break;
 		case "click":
-			GameObject target = GameObject.Find (word [1]);
-			if (!target) {
-				Console.WriteLine ("no active object " + word [1]);
-				break;
-			}
-			target.SendMessage (word [2], word.Length > 3 ? word [3] : null);
-			Engine.Step ();
+			if (Send (word [1], word [2], word.Length > 3 ? word [3] : null))
+				Engine.Step ();
 			break;
 		case "show":
 			Show (line.Substring (4).Trim ());
@@ -63,8 +58,8 @@ public static class Program
 			break;
 		case "mouse":
 			Input.mousePosition = new Vector3 (Number (word [3]), Number (word [4]), 0);
-			GameObject.Find (word [2]).SendMessage ("OnMouse" + char.ToUpper (word [1] [0]) + word [1].Substring (1));
-			Engine.Step ();
+			if (Send (word [2], "OnMouse" + char.ToUpper (word [1] [0]) + word [1].Substring (1), null))
+				Engine.Step ();
 			break;
 		case "gameover":
 			Canvas_Script.gameover = true;
@@ -74,6 +69,18 @@ public static class Program
 			Console.WriteLine ("unknown command " + word [0]);
 			break;
 		}
+	}
+
+	/// <summary>SendMessage to the named active object; says so when it is not there.</summary>
+	static bool Send (string name, string method, string value)
+	{
+		GameObject target = GameObject.Find (name);
+		if (!target) {
+			Console.WriteLine ("no active object " + name);
+			return false;
+		}
+		target.SendMessage (method, value);
+		return true;
 	}
 
 	static float Number (string word)

@@ -27,7 +27,6 @@ namespace UnityEngine
 
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-		public static readonly Vector3 zero = new Vector3 (0, 0, 0);
 		public static readonly Vector3 one = new Vector3 (1, 1, 1);
 		public static readonly Vector3 forward = new Vector3 (0, 0, 1);
 
