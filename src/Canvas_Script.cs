@@ -24,9 +24,9 @@ public class Canvas_Script : MonoBehaviour
 
     private void Awake()
     {
-        // "Step" is kept in 1..4 across sessions; a stored 5 or higher is treated like no saved
+        // "Step" is kept in 1..5 across sessions; a stored 6 or higher is treated like no saved
         // step and reset to 0.
-        if ((PlayerPrefs.GetInt("Step") == 0) || (PlayerPrefs.GetInt("Step") >= 5))
+        if ((PlayerPrefs.GetInt("Step") == 0) || (PlayerPrefs.GetInt("Step") > 5))
         {
             PlayerPrefs.SetInt("Step", 0);
         }

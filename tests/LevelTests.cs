@@ -11,16 +11,6 @@ public class LevelTests : SceneTest
 		Run ("pref Field " + field, "pref Step " + step, "load 0", "click Menu Continue");
 	}
 
-	/// <summary>
-	/// Canvas_Script clears a stored step 5 when the level loads, so a resume never reaches it:
-	/// VUIDrag is added here as Canvas_Script adds it, with the step stored after the load.
-	/// </summary>
-	static void RestoreStepFive (int field)
-	{
-		Run ("load 1", "pref Field " + field, "pref Step 5");
-		GameObject.Find ("continue").AddComponent<VUIDrag> ();
-	}
-
 	static float Alpha (string label)
 	{
 		return Find<Text> (label).color.a;
@@ -82,7 +72,7 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void AtStepFiveTheFieldsInsectComesTwoSecondsLater ()
 	{
-		RestoreStepFive (2);
+		Resume (2, 5);
 		Transform insects = GameObject.Find ("Insects").transform;
 		Run ("wait 1.95");
 		Assert.False (insects.GetChild (1).gameObject.activeSelf);
@@ -99,8 +89,9 @@ public class LevelTests : SceneTest
 		Assert.Equal (0, PlayerPrefs.GetInt ("Step"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("Field"));
 		Assert.Null (Find<VUIDrag> ("continue"));
-		Resume (2, 5);
+		Resume (2, 6);
 		Assert.Equal (0, PlayerPrefs.GetInt ("Field"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("Step"));
 		Assert.Null (Find<VUIDrag> ("continue"));
 	}
 
@@ -196,7 +187,7 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void AReleasedInsectWalksItsWaypointsOnTheTerrainUntilDeath ()
 	{
-		RestoreStepFive (1);
+		Resume (1, 5);
 		Run ("wait 2");
 		GameObject insect = GameObject.Find ("Insects").transform.GetChild (0).gameObject;
 		Transform points = GameObject.Find ("Waypoints").transform;
