@@ -64,7 +64,7 @@ public static class Scenes
 		At (Make ("Main Camera", typeof(Camera), typeof(PinchZoom)), 230, 15, 240).tag = "MainCamera";
 		Make ("Terrain", typeof(Terrain));
 		AnimalMoving animal = At (Make ("Animal", typeof(AnimalMoving)), 225, 0, 262).GetComponent<AnimalMoving> ();
-		animal.initialangle = 90;
+		animal.transform.localEulerAngles = new Vector3 (0, 90, 0);
 		animal.x = 245;
 		animal.finalalangle = 270;
 		At (Make ("Tool", typeof(Drag), typeof(BoxCollider)), 230, 15, 250);

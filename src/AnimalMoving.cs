@@ -9,8 +9,8 @@ public class AnimalMoving : MonoBehaviour {
 	public float finalalangle;
 
 	void Start(){
-		Start1 ();
 		initialangle =gameObject.transform.localEulerAngles.y;
+		Start1 ();
 		// The starting local x, where each return walk ends.
 		y = gameObject.transform.localPosition.x;
 	}

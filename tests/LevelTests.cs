@@ -172,8 +172,10 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void TheAnimalWalksOutTurnsWalksBackAndGoesAgain ()
 	{
-		Run ("load 1", "wait 5");
+		Run ("load 1");
 		Transform animal = GameObject.Find ("Animal").transform;
+		Assert.Equal (90, animal.localEulerAngles.y, 0.01f);
+		Run ("wait 5");
 		Assert.Equal (245, animal.localPosition.x, 0.01f);
 		Run ("wait 2");
 		Assert.Equal (270, animal.localEulerAngles.y, 0.01f);
