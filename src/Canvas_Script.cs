@@ -334,7 +334,7 @@ public class Canvas_Script : MonoBehaviour
         // Points are granted only from this callback, on a finished view; skipped or failed views
         // earn nothing.
         options.resultCallback = AdCallbackhanler;
-        if (Advertisement.IsReady())
+        if (Advertisement.IsReady("rewardedVideo"))
         {
             Advertisement.Show("rewardedVideo", options);
         }

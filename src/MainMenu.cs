@@ -84,7 +84,7 @@ public class MainMenu : MonoBehaviour {
 		ShowOptions opt = new ShowOptions ();
 		opt.resultCallback = AdCallbackhanler;
 
-		if (Advertisement.IsReady ()) 
+		if (Advertisement.IsReady ("rewardedVideo")) 
 		{
 			Advertisement.Show("rewardedVideo",opt);   }
 		else if (GameObject.Find ("failvideo")) {

@@ -23,7 +23,8 @@ namespace UnityEngine.Advertisements
 
 		public static void Initialize (string gameId, bool testMode) { isInitialized = true; }
 
-		public static bool IsReady () { return isInitialized; }
+		/// <summary>Every placement is ready once the service is.</summary>
+		public static bool IsReady (string placementId) { return isInitialized; }
 
 		public static void Show () { Console.WriteLine ("Unity Ads: an ad played"); }
 

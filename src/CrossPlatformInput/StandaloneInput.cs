@@ -13,7 +13,7 @@ namespace CrossPlatformInput
         {
 	        // Names in alwaysUseVirtual are read from their virtual axis instead of the input
 	        // manager, so each such name needs an entry in virtualAxes.
-	        return alwaysUseVirtual.Contains(name) ? virtualAxes[name].GetValue : UnityEngine.Input.GetAxis(name);
+	        return alwaysUseVirtual.Contains(name) ? virtualAxes[name].GetValue : raw ? UnityEngine.Input.GetAxisRaw(name) : UnityEngine.Input.GetAxis(name);
         }
 
 

@@ -197,6 +197,9 @@ namespace UnityEngine
 			return axes.TryGetValue (axisName, out value) ? value : 0;
 		}
 
+		/// <summary>Axes here are not smoothed, so the raw value is the same set value.</summary>
+		public static float GetAxisRaw (string axisName) { return GetAxis (axisName); }
+
 		public static bool GetButton (string buttonName) { return buttons.Contains (buttonName); }
 
 		public static bool GetButtonDown (string buttonName) { return buttonsDown.Contains (buttonName); }
