@@ -333,7 +333,7 @@ public class Canvas_Script : MonoBehaviour
         ShowOptions options = new ShowOptions();
         // Points are granted only from this callback, on a finished view; skipped or failed views
         // earn nothing.
-        options.resultCallback = AdCallbackhanler;
+        options.resultCallback = AdCallbackHandler;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             Advertisement.Show("rewardedVideo", options);
@@ -341,11 +341,11 @@ public class Canvas_Script : MonoBehaviour
         else if (GameObject.Find("failvideo"))
         {
             GameObject.Find("failvideo").transform.localScale = new Vector2(1f, 1f);
-            StartCoroutine(renable(GameObject.Find("failvideo")));
+            StartCoroutine(HideAfterDelay(GameObject.Find("failvideo")));
         }
     }
 
-    private void AdCallbackhanler(ShowResult result)
+    private void AdCallbackHandler(ShowResult result)
     {
         if (result == ShowResult.Finished)
         {
@@ -355,7 +355,7 @@ public class Canvas_Script : MonoBehaviour
             if (GameObject.Find("congo"))
             {
                 GameObject.Find("congo").transform.localScale = new Vector2(1f, 1f);
-                StartCoroutine(renable(GameObject.Find("congo")));
+                StartCoroutine(HideAfterDelay(GameObject.Find("congo")));
             }
         }
     }
@@ -364,7 +364,7 @@ public class Canvas_Script : MonoBehaviour
     /// Hides the given notice after 4 seconds of scaled time, so it stays up while the game is
     /// paused.
     /// </summary>
-    private IEnumerator renable(GameObject obj)
+    private IEnumerator HideAfterDelay(GameObject obj)
     {
         yield return new WaitForSeconds(4f);
         obj.transform.localScale = new Vector2(0f, 0f);

@@ -82,7 +82,7 @@ public class MainMenu : MonoBehaviour {
 
 	public void ShowAd (){
 		ShowOptions opt = new ShowOptions ();
-		opt.resultCallback = AdCallbackhanler;
+		opt.resultCallback = AdCallbackHandler;
 
 		if (Advertisement.IsReady ("rewardedVideo")) 
 		{
@@ -91,11 +91,11 @@ public class MainMenu : MonoBehaviour {
 			// Popups are hidden by scaling to zero, not deactivating, because GameObject.Find only
 			// returns active objects.
 			GameObject.Find("failvideo").GetComponent<RectTransform>().localScale = new Vector2(1,1);
-			StartCoroutine(renable(GameObject.Find("failvideo")));
+			StartCoroutine(HideAfterDelay(GameObject.Find("failvideo")));
 		}
 	}
 
-	private void AdCallbackhanler (ShowResult result)
+	private void AdCallbackHandler (ShowResult result)
 	{
 		if (result == ShowResult.Finished) 
 		{
@@ -108,12 +108,12 @@ public class MainMenu : MonoBehaviour {
 			{
 
 				GameObject.Find("congo").GetComponent<RectTransform>().localScale = new Vector2(1,1);
-				StartCoroutine(renable(GameObject.Find("congo")));
+				StartCoroutine(HideAfterDelay(GameObject.Find("congo")));
 			}
 		}
 	}
 
-	IEnumerator renable(GameObject obj)
+	IEnumerator HideAfterDelay(GameObject obj)
 	{
 		yield return new WaitForSeconds(4f);
 
