@@ -18,10 +18,6 @@ public class Canvas_Script : MonoBehaviour
     /// </summary>
     public static bool gameover;
 
-    public Canvas_Script()
-    {
-    }
-
     private void Awake()
     {
         // "Step" is kept in 1..5 across sessions; a stored 6 or higher is treated like no saved
@@ -94,14 +90,13 @@ public class Canvas_Script : MonoBehaviour
         // shrinking below happens once per game over, not as an animation.
         if (gameover)
         {
-            int index;
             // Field values 1..4 pick red, blue, purple and yellow; with field 0 no layout is
             // switched, but the pause button is still disabled and the interstitial still shown.
             if (PlayerPrefs.GetInt("Field") == 1)
             {
                 GameObject.Find("slarered").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("redflowers").transform.localScale = new Vector3(0f, 0f, 0f);
-                for (index = 0; index < GameObject.Find("slarered").transform.childCount; index++)
+                for (int index = 0; index < GameObject.Find("slarered").transform.childCount; index++)
                 {
                     // Children shrink only at steps 1 and 2. Each drops by 0.025 on every axis
                     // once, so a child at scale 1 ends at 0.975.
@@ -118,7 +113,7 @@ public class Canvas_Script : MonoBehaviour
             {
                 GameObject.Find("slareblue").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("blueflowers").transform.localScale = new Vector3(0f, 0f, 0f);
-                for (index = 0; index < GameObject.Find("slareblue").transform.childCount; index++)
+                for (int index = 0; index < GameObject.Find("slareblue").transform.childCount; index++)
                 {
                     if ((PlayerPrefs.GetInt("Step") == 1) || (PlayerPrefs.GetInt("Step") == 2))
                     {
@@ -133,7 +128,7 @@ public class Canvas_Script : MonoBehaviour
             {
                 GameObject.Find("purpleflowers").transform.localScale = new Vector3(0f, 0f, 0f);
                 GameObject.Find("slarepurple").transform.localScale = new Vector3(1f, 1f, 1f);
-                for (index = 0; index < GameObject.Find("slarepurple").transform.childCount; index++)
+                for (int index = 0; index < GameObject.Find("slarepurple").transform.childCount; index++)
                 {
                     if ((PlayerPrefs.GetInt("Step") == 1) || (PlayerPrefs.GetInt("Step") == 2))
                     {
@@ -148,7 +143,7 @@ public class Canvas_Script : MonoBehaviour
             {
                 GameObject.Find("yellowflowers").transform.localScale = new Vector3(0f, 0f, 0f);
                 GameObject.Find("slareyellow").transform.localScale = new Vector3(1f, 1f, 1f);
-                for (index = 0; index < GameObject.Find("slareyellow").transform.childCount; index++)
+                for (int index = 0; index < GameObject.Find("slareyellow").transform.childCount; index++)
                 {
                     if ((PlayerPrefs.GetInt("Step") == 1) || (PlayerPrefs.GetInt("Step") == 2))
                     {
@@ -219,7 +214,7 @@ public class Canvas_Script : MonoBehaviour
     }
 
     /// <summary>
-    /// Prices are 300, 500-free? No: blue 300, purple 600, yellow 900 points. The check comes
+    /// Prices are blue 300, purple 600 and yellow 900 points. The check comes
     /// before the subtraction so "Reward" never goes below zero through a purchase. Example: 700
     /// points buys purple and leaves 100.
     /// </summary>
