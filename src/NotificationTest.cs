@@ -3,7 +3,7 @@ using UnityEngine;
 public class NotificationTest : MonoBehaviour {
 
 	private float sleepUntil;
-	int rand;
+	int step;
 
 
 	string s1 = "Fields are waiting for your seeds in My Garden : Gardener Game Free.";
@@ -18,23 +18,23 @@ public class NotificationTest : MonoBehaviour {
 	void Awake(){
 		s = string.Empty;
 		// PlayerPrefs.GetInt gives 0 when "Step" was never saved, so a new player gets s1.
-		rand = PlayerPrefs.GetInt("Step");
+		step = PlayerPrefs.GetInt("Step");
 	}
 	void Start(){
 		s = string.Empty;
-		if (rand == 0) {
+		if (step == 0) {
 			s = s1;
 
 
 
-		}else if (rand == 1){
+		}else if (step == 1){
 			s = s2;
 
 
-		}else if ( rand == 2){
+		}else if ( step == 2){
 			s = s3;
 
-		}else if( rand == 4){
+		}else if( step == 4){
 			s = s4;
 	
 
