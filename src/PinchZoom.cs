@@ -28,10 +28,10 @@ public class PinchZoom : MonoBehaviour
 			float deltaMagnitudeDiff = prevTouchDeltaMag - touchDeltaMag;
 			
 				// ... change the field of view based on the change in distance between the touches.
-				camera.GetComponent<Camera>().fieldOfView +=  deltaMagnitudeDiff * perspectiveZoomSpeed;
+				camera.fieldOfView +=  deltaMagnitudeDiff * perspectiveZoomSpeed;
 				
 				// Keep the field of view within its valid range.
-				camera.GetComponent<Camera>().fieldOfView = Mathf.Clamp(camera.GetComponent<Camera>().fieldOfView, 0.1f, 179.9f);
+				camera.fieldOfView = Mathf.Clamp(camera.fieldOfView, 0.1f, 179.9f);
 
 		}
 	}
