@@ -5,7 +5,6 @@ using UnityEngine;
 public class Drag : MonoBehaviour
 {
 
-	private GameObject Rect;
 	public event Action ActionDownEvent;
 	public event Action ActionMoveEvent;
 	public event Action ActionUpEvent;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class NotificationTest : MonoBehaviour {
 
-	private float sleepUntil;
 	int step;
 
 
